@@ -1,0 +1,88 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Handles the finish trigger and the buttons on the clear, pause and main-menu canvases.
+/// </summary>
+public class finishscript : MonoBehaviour
+{
+    public GameObject FailedCanvas;
+    AudioSource AudioSrce;
+    int a;
+    public GameObject PauseCanvas;
+    public GameObject Camera;
+    public Canvas MainCanvas;
+    bool ads;
+    public GameObject ClearCanvas;
+    private string CurrentLevel;
+    int levelno;
+    string levelname;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        Camera = GameObject.FindGameObjectWithTag("MainCamera");
+
+        AudioListener.pause = false;
+        AudioSrce = GetComponent<AudioSource>();
+
+        Scene sceneName = SceneManager.GetActiveScene();
+        CurrentLevel = sceneName.name;
+
+        levelname = sceneName.name;
+        // The scene name must be an integer, or int.Parse throws a FormatException. For scene "4",
+        // a becomes 5 and nextlevel loads "5".
+        a = int.Parse(levelname);
+        a++;
+        Debug.Log("A" + a);
+        levelname = a.ToString();
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    public void nextlevel()
+    {
+        AudioSrce.Play();
+        SceneManager.LoadScene(levelname);
+    }
+    public void Restart()
+    {
+        AudioSrce.Play();
+        SceneManager.LoadScene(CurrentLevel);
+    }
+
+    public void GoToMainMenu()
+    {
+        AudioSrce.Play();
+        SceneManager.LoadScene("mainmenu");
+    }
+    void OnTriggerEnter(Collider col)
+    {
+        if (col.tag == "Player")
+        {
+            // The camera and the player car are destroyed before the clear canvas is shown.
+            Destroy(Camera);
+            Destroy(col.gameObject);
+            // Saves the next level number, for example 5 after finishing "4". The level menu reads
+            // it to unlock buttons.
+            PlayerPrefs.SetInt("clear", a);
+
+            ads = true;
+            if(ads == true)
+            {
+                PlayerPrefs.SetInt("unity_ads", 1);
+                ads = false;
+            }
+            ClearCanvas.SetActive(true);
+            FailedCanvas.SetActive(false);
+            MainCanvas.enabled = false;
+            PauseCanvas.SetActive(false);
+        }
+
+     }
+}
