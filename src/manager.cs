@@ -33,8 +33,8 @@ public class manager : MonoBehaviour
         Time.timeScale = 1;
 
         awaz = PlayerPrefs.GetInt("sound");
-        // This reads the "cars" key; GetInt returns 0 when it is absent.
-        car = PlayerPrefs.GetInt("cars");
+        // The garage saves the chosen car under "car", 1 to 12; CarSelection counts from 0.
+        car = PlayerPrefs.GetInt("car") - 1;
         CarSelection();
 
         Debug.Log("soud" + awaz);
