@@ -26,7 +26,7 @@ public class failwala : MonoBehaviour
     }
     public void GoToMainMenu()
     {
-        // Loads the scene named "01".
-        SceneManager.LoadScene("01");
+        // Loads the main menu, as the pause and clear panels do.
+        SceneManager.LoadScene("mainmenu");
     }
 }
