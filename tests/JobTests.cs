@@ -16,6 +16,14 @@ public class JobTests
 
     static GameObject Find(string nameOrTag) => Example.Find(nameOrTag);
 
+    static void AssertLoads(string step, string scene)
+    {
+        var before = Active;
+        Example.Step(step);
+        Assert.Equal(scene, Active.name);
+        Assert.NotSame(before, Active);
+    }
+
     [Fact]
     public void LevelPageOneToNineSavesTheLevelAndOpensTheGarage()
     {
@@ -33,10 +41,7 @@ public class JobTests
         Assert.Equal(new[] { true, true, true, false }, page.btn.Take(4).Select(b => b.interactable));
         Example.Step("levels2.level12");
         Assert.Equal(12, PlayerPrefs.GetInt("level"));
-        var menu = Active;
-        Example.Step("levels2.back");
-        Assert.Equal("mainmenu", Active.name);
-        Assert.NotSame(menu, Active);
+        AssertLoads("levels2.back", "mainmenu");
     }
 
     [Fact]
@@ -90,12 +95,8 @@ public class JobTests
         Assert.Equal(1, Time.timeScale);
         Assert.False(Find("PauseCanvas").activeSelf);
         Assert.True(Find("MainCanvas").GetComponent<Canvas>().enabled);
-        var level = Active;
-        Example.Step("fail.Restart");
-        Assert.Equal("2", Active.name);
-        Assert.NotSame(level, Active);
-        Example.Step("fail.GoToMainMenu");
-        Assert.Equal("mainmenu", Active.name);
+        AssertLoads("fail.Restart", "2");
+        AssertLoads("fail.GoToMainMenu", "mainmenu");
     }
 
     [Fact]
@@ -106,25 +107,17 @@ public class JobTests
         Assert.Null(Find("MainCamera"));
         Assert.Null(Find("Player"));
         Assert.True(Find("ClearCanvas").activeSelf);
-        var level = Active;
-        Example.Step("finish.Restart");
-        Assert.Equal("4", Active.name);
-        Assert.NotSame(level, Active);
-        Example.Step("finish.nextlevel");
-        Assert.Equal("5", Active.name);
+        AssertLoads("finish.Restart", "4");
+        AssertLoads("finish.nextlevel", "5");
     }
 
     [Fact]
     public void FailedPanelRestartsOrLeaves()
     {
         Example.Run("levels.level3", "levels.next", "garage.car1", "Player@fail");
-        var level = Active;
-        Example.Step("FailedCanvas.Restart");
-        Assert.Equal("3", Active.name);
-        Assert.NotSame(level, Active);
+        AssertLoads("FailedCanvas.Restart", "3");
         Example.Step("Player@fail");
-        Example.Step("FailedCanvas.GoToMainMenu");
-        Assert.Equal("mainmenu", Active.name);
+        AssertLoads("FailedCanvas.GoToMainMenu", "mainmenu");
         Assert.NotNull(Find("levels2"));
     }
 
