@@ -50,7 +50,8 @@ public static class Example
             return;
         }
         var click = step.Split('.');
-        foreach (var script in drive.Length == 1 && click.Length == 2 ? Find(click[0])?.GetComponents<MonoBehaviour>() ?? [] : [])
+        var clicked = drive.Length == 1 && click.Length == 2 ? Find(click[0]) : null;
+        foreach (var script in clicked?.GetComponents<MonoBehaviour>() ?? [])
         {
             var method = script.GetType().GetMethod(click[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
             if (method != null)
