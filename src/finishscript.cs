@@ -68,9 +68,10 @@ public class finishscript : MonoBehaviour
             // The camera and the player car are destroyed before the clear canvas is shown.
             Destroy(Camera);
             Destroy(col.gameObject);
-            // Saves the next level number, for example 5 after finishing "4". The level menu reads
-            // it to unlock buttons.
-            PlayerPrefs.SetInt("clear", a);
+            // Saves the next level number, for example 5 after finishing "4", unless a higher one is
+            // saved already. The level menu reads it to unlock buttons.
+            if (a > PlayerPrefs.GetInt("clear"))
+                PlayerPrefs.SetInt("clear", a);
 
             ads = true;
             if(ads == true)

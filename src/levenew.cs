@@ -20,7 +20,7 @@ public class levenew : MonoBehaviour
     {
         AudioListener.pause = false;
         AudioSrce = GetComponent<AudioSource>();
-        // "clear" is written by finishscript as the last finished level plus one, or 0 when unset.
+        // "clear" is written by finishscript as the highest finished level plus one, or 0 when unset.
         Clearupto = PlayerPrefs.GetInt("clear");
         Locking();
         Debug.Log("CLEAR UPTO=" + Clearupto + " ");

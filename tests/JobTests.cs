@@ -109,6 +109,10 @@ public class JobTests
         Assert.True(Find("ClearCanvas").activeSelf);
         AssertLoads("finish.Restart", "4");
         AssertLoads("finish.nextlevel", "5");
+        // Replaying an earlier level keeps the progress already saved.
+        PlayerPrefs.SetInt("clear", 9);
+        Example.Step("Player@finish");
+        Assert.Equal(9, PlayerPrefs.GetInt("clear"));
     }
 
     [Fact]
