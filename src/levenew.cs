@@ -11,8 +11,6 @@ public class levenew : MonoBehaviour
     AudioSource AudioSrce;
     public Button[] btn;
     public Button Play;
-    int j;
-    int tmp;
     public int Clearupto;
 
     // Start is called before the first frame update
@@ -34,10 +32,7 @@ public class levenew : MonoBehaviour
     {
         for (int a = 1; a < Clearupto; a++)
         {
-            tmp = a;
-            tmp--;
-            j = tmp;
-            img[j].enabled = false;
+            img[a - 1].enabled = false;
             btn[a].interactable = true;
 
         }
