@@ -12,7 +12,6 @@ public class LoadRestart : MonoBehaviour
     public GameObject PauseCanvas;
     AudioSource AudioSrce;
     public Canvas MainCanvas;
-    bool ads;
     // Start is called before the first frame update
     void Start()
     {
@@ -38,13 +37,7 @@ public class LoadRestart : MonoBehaviour
         if (col.tag == "Player")
         {
             MainCanvas.enabled = false;
-            ads = true;
-            if (ads == true)
-            {
-                // ads is set just above, so this flag is always written.
-                PlayerPrefs.SetInt("level_ads", 1);
-                ads = false;
-            }
+            PlayerPrefs.SetInt("level_ads", 1);
             FailedCanvas.SetActive(true);
 
         }
@@ -52,12 +45,7 @@ public class LoadRestart : MonoBehaviour
     public void pause()
     {
         AudioSrce.Play();
-        ads = true;
-        if (ads == true)
-        {
-            PlayerPrefs.SetInt("unity_ads", 1);
-            ads = false;
-        }
+        PlayerPrefs.SetInt("unity_ads", 1);
         MainCanvas.enabled = false;
         FailedCanvas.SetActive(false);
         PauseCanvas.SetActive(true);

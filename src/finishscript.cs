@@ -13,7 +13,6 @@ public class finishscript : MonoBehaviour
     public GameObject PauseCanvas;
     public GameObject Camera;
     public Canvas MainCanvas;
-    bool ads;
     public GameObject ClearCanvas;
     private string CurrentLevel;
     int levelno;
@@ -73,12 +72,7 @@ public class finishscript : MonoBehaviour
             if (a > PlayerPrefs.GetInt("clear"))
                 PlayerPrefs.SetInt("clear", a);
 
-            ads = true;
-            if(ads == true)
-            {
-                PlayerPrefs.SetInt("unity_ads", 1);
-                ads = false;
-            }
+            PlayerPrefs.SetInt("unity_ads", 1);
             ClearCanvas.SetActive(true);
             FailedCanvas.SetActive(false);
             MainCanvas.enabled = false;
