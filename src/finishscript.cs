@@ -9,7 +9,7 @@ public class finishscript : MonoBehaviour
 {
     public GameObject FailedCanvas;
     AudioSource AudioSrce;
-    int a;
+    int nextLevelNumber;
     public GameObject PauseCanvas;
     public GameObject Camera;
     public Canvas MainCanvas;
@@ -26,16 +26,15 @@ public class finishscript : MonoBehaviour
         AudioListener.pause = false;
         AudioSrce = GetComponent<AudioSource>();
 
-        Scene sceneName = SceneManager.GetActiveScene();
-        CurrentLevel = sceneName.name;
+        Scene scene = SceneManager.GetActiveScene();
+        CurrentLevel = scene.name;
 
-        levelname = sceneName.name;
         // The scene name must be an integer, or int.Parse throws a FormatException. For scene "4",
-        // a becomes 5 and nextlevel loads "5".
-        a = int.Parse(levelname);
-        a++;
-        Debug.Log("A" + a);
-        levelname = a.ToString();
+        // nextLevelNumber becomes 5 and nextlevel loads "5".
+        nextLevelNumber = int.Parse(CurrentLevel);
+        nextLevelNumber++;
+        Debug.Log("A" + nextLevelNumber);
+        levelname = nextLevelNumber.ToString();
 
     }
 
@@ -69,8 +68,8 @@ public class finishscript : MonoBehaviour
             Destroy(col.gameObject);
             // Saves the next level number, for example 5 after finishing "4", unless a higher one is
             // saved already. The level menu reads it to unlock buttons.
-            if (a > PlayerPrefs.GetInt("clear"))
-                PlayerPrefs.SetInt("clear", a);
+            if (nextLevelNumber > PlayerPrefs.GetInt("clear"))
+                PlayerPrefs.SetInt("clear", nextLevelNumber);
 
             PlayerPrefs.SetInt("unity_ads", 1);
             ClearCanvas.SetActive(true);
