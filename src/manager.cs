@@ -22,7 +22,7 @@ public class manager : MonoBehaviour
     public GameObject GameObject10;
     public GameObject GameObject11;
     public GameObject GameObject12;
-    int awaz;
+    int soundSetting;
 
     public string levelname;
     // Start is called before the first frame update
@@ -32,12 +32,12 @@ public class manager : MonoBehaviour
         // scene.
         Time.timeScale = 1;
 
-        awaz = PlayerPrefs.GetInt("sound");
+        soundSetting = PlayerPrefs.GetInt("sound");
         // The garage saves the chosen car under "car", 1 to 12; CarSelection counts from 0.
         car = PlayerPrefs.GetInt("car") - 1;
         CarSelection();
 
-        Debug.Log("soud" + awaz);
+        Debug.Log("soud" + soundSetting);
 
         sound();
     }
@@ -52,12 +52,12 @@ public class manager : MonoBehaviour
     /// </summary>
     public void sound()
     {
-        if (awaz == 1)
+        if (soundSetting == 1)
         {
             AudioListener.pause = false;
         }
 
-        if (awaz == 0)
+        if (soundSetting == 0)
         {
             AudioListener.pause = true;
 
