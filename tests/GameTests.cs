@@ -4,9 +4,9 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 // The engine's state is static: these tests run one at a time, in one class, each from a clean state.
-public class JobTests
+public class GameTests
 {
-    public JobTests()
+    public GameTests()
     {
         PlayerPrefs.DeleteAll();
         Time.timeScale = 1;
@@ -126,7 +126,7 @@ public class JobTests
     }
 
     [Fact]
-    public void BranchesTheJobsRestOn()
+    public void BranchesTheScenesRestOn()
     {
         // A level outside 1 to 15 leaves the garage on its Inspector levelname.
         Example.Run("level=16", "levels.next", "garage.car1");
