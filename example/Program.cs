@@ -113,7 +113,7 @@ public static class Example
         var spawn = new GameObject("spawn");
         spawn.transform.position = new Vector3(0, 1, -20);
         var manager = spawn.AddComponent<manager>();
-        for (int n = 1; n <= 12; n++)
+        for (int n = 1; n <= cars.Length; n++)
             typeof(manager).GetField("GameObject" + n).SetValue(manager, cars[n - 1]);
     }
 
